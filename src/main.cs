@@ -114,9 +114,12 @@ namespace Click_2_Tally_Simple
 		private void btnAbout_Click(object sender, System.EventArgs e)
 		{
 			//
-			//	get about form and show it
+			//	get about form, show it and release it once closed
 			//
-			(new About()).ShowDialog();
+			using (About about = new About())
+			{
+				about.ShowDialog();
+			}
 		}
 
 		private void btnNewWindow_Click(object sender, System.EventArgs e)
